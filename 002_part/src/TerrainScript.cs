@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class TerrainScript : MonoBehaviour
+{
+    /// <summary>
+    /// Static reference to a terrain instance, shared across scripts.
+    /// </summary>
+    public static TerrainScript _thets;
+}
