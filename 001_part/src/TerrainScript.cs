@@ -1,14 +1,20 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 public class TerrainScript : MonoBehaviour
 {
     /// <summary>
-    /// Static field, shared by every instance; nothing shown assigns it.
+    /// Static reference to a terrain instance, shared across scripts.
     /// </summary>
     public static TerrainScript _thets;
 
+    void Awake()
+    {
+        _thets = this;
+    }
+
     public void RoomTransition(int gateNum)
     {
-       
+        SceneManager.LoadScene(gateNum);
     }
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class FlashEffect : MonoBehaviour
+public partial class FlashEffect : MonoBehaviour
 {
     public MeshRenderer meshRenderer;
     public float flashDuration = 10f;
@@ -8,6 +8,8 @@ public class FlashEffect : MonoBehaviour
 
     public void TempShield()
     {
+        // Each call starts a separate coroutine, so overlapping calls toggle the renderer against
+        // each other.
         StartCoroutine(TempShieldCoroutine());
     }
 

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CamFollow : MonoBehaviour
+{
+    public Vector3 smoothTime;
+}

@@ -1,9 +1,0 @@
-using UnityEngine;
-
-public class SimpleCatMovement : MonoBehaviour
-{
-    /// <summary>
-    /// Movement speed, set in the inspector.
-    /// </summary>
-    public float moveSpeed;
-}
