@@ -38,7 +38,6 @@ public class GameScene
         mainCamera.transform.position = new Vector3(0f, 1f, -10f);
         rig = new GameObject("CamRig").AddComponent<CamControler>();
         rig.transform.position = new Vector3(0f, 3f, -6f);
-        rig.ObjToFollow = catObject;
 
         bubbles = new GameObject("BubbleManager").AddComponent<BubbleManager>();
         bubbles.bubbleMachinePrefab = new GameObject("BubbleMachine");

@@ -86,9 +86,8 @@ namespace UnityEngine
         public static void Advance(float seconds)
         {
             float end = time + seconds;
-            while (waiting.Count > 0 && waiting.Min(w => w.at) <= end)
+            while (waiting.Count > 0 && waiting.MinBy(w => w.at) is var next && next.at <= end)
             {
-                var next = waiting.MinBy(w => w.at);
                 waiting.Remove(next);
                 time = next.at;
                 Resume(next.routine);

@@ -8,7 +8,7 @@ public partial class FlashEffect : MonoBehaviour
 
     public void TempShield()
     {
-        // Each call starts a separate coroutine, so overlapping calls toggle the renderer against
+        // Each call starts a separate coroutine, so overlapping calls toggle the alpha against
         // each other.
         StartCoroutine(TempShieldCoroutine());
     }
