@@ -86,7 +86,7 @@ public class GameScene
                 return $"reset: camera state {rig._currentcamState}, main camera at {Camera.main.transform.position}, "
                     + $"smoothTime {Camera.main.GetComponent<CamFollow>().smoothTime}";
             case "gate":
-                TerrainScript._thets.RoomTransition(int.Parse(commands.Dequeue()));
+                TerrainScript.Instance.RoomTransition(int.Parse(commands.Dequeue()));
                 return $"gate: active scene {SceneManager.GetActiveScene().buildIndex}";
             default:
                 return $"unknown command: {command}";

@@ -18,9 +18,9 @@ public class CamControler : MonoBehaviour
         // member count.
         _currentcamState = (CamState)(((int)_currentcamState + 1) % 3);
     }
-    public void setCamstate(CamState newcs)
+    public void setCamstate(CamState newState)
     {
-        _currentcamState = newcs;
+        _currentcamState = newState;
     }
     public void setToCamState()
     {

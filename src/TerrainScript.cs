@@ -6,11 +6,11 @@ public class TerrainScript : MonoBehaviour
     /// <summary>
     /// Static reference to a terrain instance, shared across scripts.
     /// </summary>
-    public static TerrainScript _thets;
+    public static TerrainScript Instance;
 
     void Awake()
     {
-        _thets = this;
+        Instance = this;
     }
 
     public void RoomTransition(int gateNum)

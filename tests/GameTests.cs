@@ -78,7 +78,7 @@ public class GameTests
     [Fact]
     public void GateLoadsTheSceneOfItsNumberThroughTheTerrain()
     {
-        TerrainScript._thets.RoomTransition(2);
+        TerrainScript.Instance.RoomTransition(2);
         Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
     }
 }
