@@ -102,7 +102,7 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) => this.seconds = seconds;
     }
 
-    // The newest scene's camera.
+    // main is the camera made last, standing for the main camera of the newest scene.
     public class Camera : Component
     {
         public static Camera main => FindObjectsOfType<Camera>().LastOrDefault();
